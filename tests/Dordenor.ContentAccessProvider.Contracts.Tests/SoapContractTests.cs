@@ -40,11 +40,13 @@ namespace Dordenor.ContentAccessProvider.Tests
 
             var argsXml = Write(args);
             var responseXml = Write(response);
+            var argsBack = Read<CreateSessionArgs>(argsXml);
+            var responseBack = Read<CreateSessionResponse>(responseXml);
 
-            Assert.Equal(argsXml, Write(Read<CreateSessionArgs>(argsXml)));
-            Assert.Equal(responseXml, Write(Read<CreateSessionResponse>(responseXml)));
-            Assert.Equal("secret", Read<CreateSessionArgs>(argsXml).CAPCustomerSettings.GeneralSettings.SecretCode);
-            Assert.Equal(ServiceResponseExtensions.ErrorCodes.SessionLimitExceeded, Read<CreateSessionResponse>(responseXml).ErrorCode);
+            Assert.Equal(argsXml, Write(argsBack));
+            Assert.Equal(responseXml, Write(responseBack));
+            Assert.Equal("secret", argsBack.CAPCustomerSettings.GeneralSettings.SecretCode);
+            Assert.Equal(ServiceResponseExtensions.ErrorCodes.SessionLimitExceeded, responseBack.ErrorCode);
         }
 
         [Fact]
