@@ -15,7 +15,7 @@ namespace Dordenor.ContentAccessProvider.Messages
         /// </summary>
         public int CacheSecondsForEmptyValidUntilDate { get; set; }
 
-        #region Task4 – periodically refresh playback condition data in CAP playback condition service
+        #region Periodically refresh playback condition data in CAP playback condition service
 
         public int RefreshPlaybackContentTaskIntervalSeconds { get; set; }
         public int RefreshPlaybackContentTaskMinusMinutes { get; set; }
